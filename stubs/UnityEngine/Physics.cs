@@ -1,6 +1,7 @@
 // Stands in for the Unity engine: vectors, an orthographic camera's rays and raycasts against box
 // colliders, as far as the game's scripts use them.
 using System;
+using System.Linq;
 
 namespace UnityEngine {
 
@@ -64,15 +65,12 @@ namespace UnityEngine {
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) {
 			hitInfo = new RaycastHit();
 			float nearest = maxDistance;
-			foreach (GameObject o in Engine.objects) {
-				foreach (Component component in o.components) {
-					BoxCollider box = component as BoxCollider;
-					if (box && o.activeSelf) {
-						float distance = Enter(ray, o.transform.position, box.size);
-						if (distance >= 0 && distance <= nearest) {
-							nearest = distance;
-							hitInfo.transform = o.transform;
-						}
+			foreach (GameObject o in Engine.objects.Where(o => o.activeSelf)) {
+				foreach (BoxCollider box in o.components.OfType<BoxCollider>()) {
+					float distance = Enter(ray, o.transform.position, box.size);
+					if (distance >= 0 && distance <= nearest) {
+						nearest = distance;
+						hitInfo.transform = o.transform;
 					}
 				}
 			}
