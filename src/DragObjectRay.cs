@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class DragObjectRay : MonoBehaviour {
 
-	Transform chicken;
+	Transform dragged;
 	Vector3 offSet;
 	// Update is called once per frame
 	void Update () 
@@ -20,22 +20,22 @@ public class DragObjectRay : MonoBehaviour {
 				if(hit.transform.tag == "Items")
 				{
 					// Remembers the hit object until the button is released.
-					chicken = hit.transform;					
+					dragged = hit.transform;					
 					// Keeps the offset from the ray origin, so the object does not jump to the
 					// cursor when grabbed.
-					offSet = chicken.position - ray.origin;
+					offSet = dragged.position - ray.origin;
 				}
 			}
 		}
 		else if(Input.GetMouseButtonUp(0))
 		{
-			chicken = null;
+			dragged = null;
 		}
 		
 		
-		if(chicken)
+		if(dragged)
 		{
-			chicken.transform.position = new Vector3(ray.origin.x + offSet.x, ray.origin.y + offSet.y, ray.origin.z + offSet.z);
+			dragged.transform.position = new Vector3(ray.origin.x + offSet.x, ray.origin.y + offSet.y, ray.origin.z + offSet.z);
 
 		}
 	}

@@ -8,7 +8,7 @@ namespace UnityEngine {
 
 		public string name;
 
-		// As in Unity, an object reference tests true when it is set: if(chicken).
+		// As in Unity, an object reference tests true when it is set: if(dragged).
 		public static implicit operator bool(Object o) {
 			return (object)o != null;
 		}
