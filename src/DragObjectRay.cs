@@ -35,7 +35,7 @@ public class DragObjectRay : MonoBehaviour {
 		
 		if(dragged)
 		{
-			dragged.transform.position = new Vector3(ray.origin.x + offSet.x, ray.origin.y + offSet.y, ray.origin.z + offSet.z);
+			dragged.position = new Vector3(ray.origin.x + offSet.x, ray.origin.y + offSet.y, ray.origin.z + offSet.z);
 
 		}
 	}
